@@ -1,0 +1,146 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Gui_Main : MonoBehaviour
+{
+	public GUISkin interface_skin;
+	private Texture2D bg_pic;
+	public Texture2D[] bg_pics;
+	private int cur_tab;
+	private Rect tabs_rect;
+	[NonSerializedAttribute]
+	public static bool[] sel = new bool[4];
+	[NonSerializedAttribute]
+	public static Rect border_rect = new Rect((float)20, (float)170, (float)((double)Conf.X - 40), (float)((double)Conf.Y - 180));
+	private Rect temp_rect;
+	private bool temp_sel;
+	private int i;
+	private int j;
+	private bool kanaOn;
+	public Texture2D kana2D;
+
+	public Gui_Main()
+	{
+		tabs_rect = new Rect((float)20, (float)110, (float)150, (float)60);
+	}
+
+	public virtual void Start()
+	{
+		TypeAdjust();
+		sel[cur_tab] = true;
+		TabSelect(cur_tab);
+	}
+
+	public virtual void TypeAdjust()
+	{
+		if (Conf.Type == 1)
+		{
+			interface_skin.label.normal.textColor = Color.black;
+		}
+
+		bg_pic = bg_pics[Conf.Type];
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.skin = interface_skin;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1f * Screen.width / Conf.X, 1f * Screen.height / Conf.Y, 1f));
+		GUI.enabled = !Messege.on;
+		GUI.DrawTexture(new Rect((float)0, (float)0, (float)Conf.X, (float)Conf.Y), (Texture)bg_pic);
+		GUI.depth = 10;
+		temp_rect = tabs_rect;
+		i = 0;
+		for (; i < Extensions.get_length((Array)sel); i++)
+		{
+			if (i == 2 && Conf.Type != 2)
+			{
+				continue;
+			}
+
+			temp_sel = sel[i];
+			sel[i] = GUI.Toggle(temp_rect, sel[i], string.Empty, "tab" + i);
+			if (sel[i] != temp_sel)
+			{
+				TabSelect(i);
+			}
+
+			temp_rect.x += tabs_rect.width;
+		}
+
+		if (kanaOn)
+		{
+			GUI.DrawTexture(border_rect, (Texture)kana2D);
+		}
+		else
+		{
+			GUI.color = new Color((float)1, (float)1, (float)1, 0.7f);
+			GUI.Box(border_rect, string.Empty);
+			GUI.color = new Color((float)1, (float)1, (float)1, (float)1);
+		}
+	}
+
+	public virtual void TabSelect(int _sel)
+	{
+		bool selected = true;
+		cur_tab = _sel;
+		j = 0;
+		for (; j < Extensions.get_length((Array)sel); j++)
+		{
+			sel[j] = false;
+		}
+
+		sel[_sel] = true;
+		(this.GetComponent(typeof(Gui_New)) as Gui_New).enabled = false;
+		(this.GetComponent(typeof(Gui_Lessons)) as Gui_Lessons).enabled = false;
+		(this.GetComponent(typeof(Gui_Profile)) as Gui_Profile).enabled = false;
+		kanaOn = false;
+		if (sel[0] == selected)
+		{
+			(this.GetComponent(typeof(Gui_New)) as Gui_New).enabled = true;
+		}
+		else
+		{
+			if (sel[1] == selected)
+			{
+				(this.GetComponent(typeof(Gui_Lessons)) as Gui_Lessons).enabled = true;
+			}
+			else
+			{
+				if (sel[2] == selected)
+				{
+					kanaOn = true;
+				}
+				else
+				{
+					if (sel[3] == selected)
+					{
+						(this.GetComponent(typeof(Gui_Profile)) as Gui_Profile).enabled = true;
+					}
+				}
+			}
+		}
+
+		CreateAdmob();
+		SoundControl.PlayTab();
+	}
+
+	public virtual void Update()
+	{
+		if (Input.GetKey(KeyCode.Escape))
+		{
+			Application.Quit();
+		}
+	}
+
+	public virtual void CreateAdmob()
+	{
+		AdMobBinding.destroyBanner();
+		AdMobBinding.createBanner(AdMobBannerType.SmartBannerPortrait, (float)0, (float)0);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

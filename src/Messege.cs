@@ -1,0 +1,171 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Messege : MonoBehaviour
+{
+	[NonSerializedAttribute]
+	public static bool on;
+	public GUISkin interface_skin;
+	private Rect rect;
+	private Rect single_btn_rect;
+	private Rect two_btn_rect1;
+	private Rect two_btn_rect2;
+	[NonSerializedAttribute]
+	public static string messege;
+	[NonSerializedAttribute]
+	public static int method;
+	[NonSerializedAttribute]
+	public static int purchase_id;
+
+	public Messege()
+	{
+		rect = new Rect((float)50, (float)240, (float)((double)Conf.X - 100), (float)300);
+		single_btn_rect = new Rect(((float)((double)rect.width - 120)) * (float)0.5f, (float)200, (float)120, (float)50);
+		two_btn_rect1 = new Rect(((float)((double)rect.width - 120)) * (float)0.5f - (float)100, (float)200, (float)120, (float)50);
+		two_btn_rect2 = new Rect(((float)((double)rect.width - 120)) * (float)0.5f + (float)100, (float)200, (float)120, (float)50);
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1f * Screen.width / Conf.X, 1f * Screen.height / Conf.Y, 1f));
+		GUI.skin = interface_skin;
+		GUI.depth = -10;
+		if (on)
+		{
+			rect = GUI.Window(0, rect, MessegeWindow, string.Empty);
+		}
+	}
+
+	public virtual void MessegeWindow(int windowID)
+	{
+		GUI.Label(new Rect((float)20, (float)20, (float)((double)rect.width - 40), (float)140), messege, "messege");
+		if (method == -1)
+		{
+			return;
+		}
+
+		if (method == 0)
+		{
+			if (GUI.Button(single_btn_rect, "OK"))
+			{
+				SoundControl.PlayClick();
+				on = false;
+			}
+		}
+		else
+		{
+			if (GUI.Button(two_btn_rect1, "YES"))
+			{
+				SoundControl.PlayClick();
+				YesActions();
+			}
+
+			if (GUI.Button(two_btn_rect2, "NO"))
+			{
+				SoundControl.PlayClick();
+				NoActions();
+			}
+		}
+	}
+
+	public static void YesActions()
+	{
+		on = false;
+		if (method == 1)
+		{
+			ExitToMain();
+		}
+		else
+		{
+			if (method == 2)
+			{
+				TakeTest();
+			}
+			else
+			{
+				if (method == 3)
+				{
+					RateApp.Rate();
+				}
+				else
+				{
+					if (method == 99)
+					{
+						PurchaseSuccess((object)purchase_id);
+					}
+				}
+			}
+		}
+	}
+
+	public static void NoActions()
+	{
+		on = false;
+		if (method == 3)
+		{
+			RateApp.rated = true;
+		}
+	}
+
+	public static void ExitToMain()
+	{
+		on = false;
+		Destroy(GameObject.Find("PlayLesson(Clone)"));
+		(GameObject.Find("Interface").GetComponent(typeof(Gui_Main)) as Gui_Main).enabled = true;
+		(GameObject.Find("Interface").GetComponent(typeof(Gui_Lessons)) as Gui_Lessons).enabled = true;
+	}
+
+	public static void TakeTest()
+	{
+		(GameObject.Find("PlayLesson(Clone)").GetComponent(typeof(Gui_PlayLesson)) as Gui_PlayLesson).InitialTest();
+	}
+
+	public static void CreateMessege(int _method, string _msg)
+	{
+		on = true;
+		method = _method;
+		messege = _msg;
+	}
+
+	public static void PurchaseFree(int _id)
+	{
+		on = true;
+		method = 99;
+		purchase_id = _id;
+		messege = "Do you want to add Lesson " + (_id + 1) + " for Free?";
+	}
+
+	public static void PurchaseSuccess(object _id)
+	{
+		bool owned = true;
+		if (!Data.local_lessons[RuntimeServices.UnboxInt32(_id)].sell)
+		{
+			on = false;
+		}
+
+		int index = 0;
+		if (Data.local_lessons[RuntimeServices.UnboxInt32(_id)].sell == owned)
+		{
+			index = 0;
+			for (; index < Extensions.get_length((Array)Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent); index++)
+			{
+				Data.local_lessons[Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index]].owned = owned;
+				PlayerPrefs.SetInt(Conf.Pref_Own + Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index], 1);
+			}
+		}
+		else
+		{
+			Data.local_lessons[RuntimeServices.UnboxInt32(_id)].owned = owned;
+			PlayerPrefs.SetInt(Conf.Pref_Own + _id, 1);
+		}
+
+		(GameObject.Find("Interface").GetComponent(typeof(Gui_New)) as Gui_New).GetMaxPage();
+	}
+
+	public virtual void Main()
+	{
+	}
+}
