@@ -1,0 +1,107 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+[Serializable]
+public class Gui_New : MonoBehaviour
+{
+	public GUISkin interface_skin;
+	private int rows;
+	private Rect lesson_rect;
+	private float gap;
+	private Rect temp_rect;
+	private int i;
+	private Rect left_btn_rect;
+	private Rect page_num_rect;
+	private Rect right_btn_rect;
+	private int max_page;
+	private int cur_page;
+
+	public Gui_New()
+	{
+		rows = 5;
+		lesson_rect = new Rect((float)10, (float)10, (float)((double)Gui_Main.border_rect.width - 20), (float)130);
+		gap = 5;
+		left_btn_rect = new Rect((float)140, (float)690, (float)90, (float)85);
+		page_num_rect = new Rect(((float)((double)Gui_Main.border_rect.width - 100)) * (float)0.5f, (float)715, (float)100, (float)50);
+		right_btn_rect = new Rect((float)((double)Gui_Main.border_rect.width - (double)140 - (double)90), (float)690, (float)90, (float)85);
+	}
+
+	public virtual void OnEnable()
+	{
+		GetMaxPage();
+	}
+
+	public virtual void OnGUI()
+	{
+		GUI.skin = interface_skin;
+		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1f * Screen.width / Conf.X, 1f * Screen.height / Conf.Y, 1f));
+		GUI.enabled = !Messege.on;
+		GUI.BeginGroup(Gui_Main.border_rect);
+		DisplayLessons();
+		GUI.EndGroup();
+	}
+
+	public virtual void DisplayLessons()
+	{
+		int shown = 0;
+		temp_rect = lesson_rect;
+		for (i = 0; i < Extensions.get_length((Array)Data.local_lessons); i++)
+		{
+			if (Data.local_lessons[i].owned)
+			{
+				continue;
+			}
+
+			if (shown >= cur_page * rows && shown < (cur_page + 1) * rows)
+			{
+				temp_rect.y = lesson_rect.y + shown % rows * (lesson_rect.height + gap);
+				GUI.color = new Color((float)1, (float)1, (float)1, 0.75f);
+				if (GUI.Button(temp_rect, string.Empty, "lesson_rect"))
+				{
+					SoundControl.PlayClick();
+					Messege.PurchaseFree(i);
+				}
+
+				GUI.color = new Color((float)1, (float)1, (float)1, (float)1);
+				GUI.BeginGroup(temp_rect);
+				GUI.DrawTexture(new Rect((float)40, (float)15, (float)150, (float)100), (Texture)Data.local_lessons[i].picture);
+				GUI.Label(new Rect((float)200, (float)10, (float)200, (float)40), "Lesson " + (i + 1), "black_label");
+				GUI.Label(new Rect((float)200, (float)55, (float)400, (float)80), (string)Data.local_lessons[i].title, "dark_white_label");
+				GUI.EndGroup();
+			}
+
+			shown++;
+		}
+
+		if (GUI.Button(left_btn_rect, string.Empty, "left_btn") && cur_page > 0)
+		{
+			cur_page--;
+		}
+
+		GUI.Label(page_num_rect, (cur_page + 1) + "/" + max_page, "page_num");
+		if (GUI.Button(right_btn_rect, string.Empty, "right_btn") && cur_page < max_page - 1)
+		{
+			cur_page++;
+		}
+	}
+
+	public virtual void GetMaxPage()
+	{
+		int count = 0;
+		for (i = 0; i < Extensions.get_length((Array)Data.local_lessons); i++)
+		{
+			if (!Data.local_lessons[i].owned)
+			{
+				count++;
+			}
+		}
+
+		max_page = (count - 1) / rows + 1;
+		cur_page = Math.Min(cur_page, max_page - 1);
+	}
+
+	public virtual void Main()
+	{
+	}
+}

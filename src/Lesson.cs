@@ -1,0 +1,22 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Lesson : object
+{
+	public string title;
+	public Texture2D picture;
+	public bool owned;
+	public int best;
+	public bool sell;
+	public string bundleID;
+	public string bundleTitle;
+	public int[] bundleContent;
+
+	public Lesson(string _title, Texture2D _picture, bool _sell)
+	{
+		title = _title;
+		picture = _picture;
+		sell = _sell;
+	}
+}
