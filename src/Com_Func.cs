@@ -19,7 +19,7 @@ public class Com_Func : MonoBehaviour
 
 	public static float TimeToSeconds(int _h, int _m, int _s, int _o)
 	{
-		return (float)(_h * 3600 + _m * 60 + _s) + (float)_o * 0.001f;
+		return _h * 3600 + _m * 60 + _s + _o * 0.001f;
 	}
 
 	public static string SecsToTime(float _secs)

@@ -13,7 +13,7 @@ public class Gui_Main : MonoBehaviour
 	[NonSerializedAttribute]
 	public static bool[] sel = new bool[4];
 	[NonSerializedAttribute]
-	public static Rect border_rect = new Rect((float)20, (float)170, (float)((double)Conf.X - 40), (float)((double)Conf.Y - 180));
+	public static Rect border_rect = new Rect(20, 170, Conf.X - 40, Conf.Y - 180);
 	private Rect temp_rect;
 	private bool temp_sel;
 	private int i;
@@ -23,7 +23,7 @@ public class Gui_Main : MonoBehaviour
 
 	public Gui_Main()
 	{
-		tabs_rect = new Rect((float)20, (float)110, (float)150, (float)60);
+		tabs_rect = new Rect(20, 110, 150, 60);
 	}
 
 	public virtual void Start()
@@ -48,7 +48,7 @@ public class Gui_Main : MonoBehaviour
 		GUI.skin = interface_skin;
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1f * Screen.width / Conf.X, 1f * Screen.height / Conf.Y, 1f));
 		GUI.enabled = !Messege.on;
-		GUI.DrawTexture(new Rect((float)0, (float)0, (float)Conf.X, (float)Conf.Y), (Texture)bg_pic);
+		GUI.DrawTexture(new Rect(0, 0, Conf.X, Conf.Y), bg_pic);
 		GUI.depth = 10;
 		temp_rect = tabs_rect;
 		i = 0;
@@ -71,13 +71,13 @@ public class Gui_Main : MonoBehaviour
 
 		if (kanaOn)
 		{
-			GUI.DrawTexture(border_rect, (Texture)kana2D);
+			GUI.DrawTexture(border_rect, kana2D);
 		}
 		else
 		{
-			GUI.color = new Color((float)1, (float)1, (float)1, 0.7f);
+			GUI.color = new Color(1, 1, 1, 0.7f);
 			GUI.Box(border_rect, string.Empty);
-			GUI.color = new Color((float)1, (float)1, (float)1, (float)1);
+			GUI.color = new Color(1, 1, 1, 1);
 		}
 	}
 
@@ -137,7 +137,7 @@ public class Gui_Main : MonoBehaviour
 	public virtual void CreateAdmob()
 	{
 		AdMobBinding.destroyBanner();
-		AdMobBinding.createBanner(AdMobBannerType.SmartBannerPortrait, (float)0, (float)0);
+		AdMobBinding.createBanner(AdMobBannerType.SmartBannerPortrait, 0, 0);
 	}
 
 	public virtual void Main()

@@ -20,11 +20,11 @@ public class Gui_New : MonoBehaviour
 	public Gui_New()
 	{
 		rows = 5;
-		lesson_rect = new Rect((float)10, (float)10, (float)((double)Gui_Main.border_rect.width - 20), (float)130);
+		lesson_rect = new Rect(10, 10, Gui_Main.border_rect.width - 20, 130);
 		gap = 5;
-		left_btn_rect = new Rect((float)140, (float)690, (float)90, (float)85);
-		page_num_rect = new Rect(((float)((double)Gui_Main.border_rect.width - 100)) * (float)0.5f, (float)715, (float)100, (float)50);
-		right_btn_rect = new Rect((float)((double)Gui_Main.border_rect.width - (double)140 - (double)90), (float)690, (float)90, (float)85);
+		left_btn_rect = new Rect(140, 690, 90, 85);
+		page_num_rect = new Rect((Gui_Main.border_rect.width - 100) * 0.5f, 715, 100, 50);
+		right_btn_rect = new Rect(Gui_Main.border_rect.width - 140 - 90, 690, 90, 85);
 	}
 
 	public virtual void OnEnable()
@@ -56,18 +56,18 @@ public class Gui_New : MonoBehaviour
 			if (shown >= cur_page * rows && shown < (cur_page + 1) * rows)
 			{
 				temp_rect.y = lesson_rect.y + shown % rows * (lesson_rect.height + gap);
-				GUI.color = new Color((float)1, (float)1, (float)1, 0.75f);
+				GUI.color = new Color(1, 1, 1, 0.75f);
 				if (GUI.Button(temp_rect, string.Empty, "lesson_rect"))
 				{
 					SoundControl.PlayClick();
 					Messege.PurchaseFree(i);
 				}
 
-				GUI.color = new Color((float)1, (float)1, (float)1, (float)1);
+				GUI.color = new Color(1, 1, 1, 1);
 				GUI.BeginGroup(temp_rect);
-				GUI.DrawTexture(new Rect((float)40, (float)15, (float)150, (float)100), (Texture)Data.local_lessons[i].picture);
-				GUI.Label(new Rect((float)200, (float)10, (float)200, (float)40), "Lesson " + (i + 1), "black_label");
-				GUI.Label(new Rect((float)200, (float)55, (float)400, (float)80), (string)Data.local_lessons[i].title, "dark_white_label");
+				GUI.DrawTexture(new Rect(40, 15, 150, 100), Data.local_lessons[i].picture);
+				GUI.Label(new Rect(200, 10, 200, 40), "Lesson " + (i + 1), "black_label");
+				GUI.Label(new Rect(200, 55, 400, 80), Data.local_lessons[i].title, "dark_white_label");
 				GUI.EndGroup();
 			}
 

@@ -27,13 +27,13 @@ public class Gui_PlayLesson : MonoBehaviour
 
 	public Gui_PlayLesson()
 	{
-		picture_rect = new Rect((float)100, (float)20, (float)400, (float)300);
-		word_rect = new Rect((float)100, (float)330, (float)400, (float)60);
-		left_btn_rect = new Rect((float)140, (float)420, (float)90, (float)85);
-		page_num_rect = new Rect(((float)((double)Gui_Main.border_rect.width - 100)) * (float)0.5f, (float)445, (float)100, (float)50);
-		right_btn_rect = new Rect((float)((double)Gui_Main.border_rect.width - (double)140 - (double)90), (float)420, (float)90, (float)85);
-		test_btn_rect = new Rect((float)60, (float)650, (float)200, (float)80);
-		exit_btn_rect = new Rect((float)340, (float)650, (float)200, (float)80);
+		picture_rect = new Rect(100, 20, 400, 300);
+		word_rect = new Rect(100, 330, 400, 60);
+		left_btn_rect = new Rect(140, 420, 90, 85);
+		page_num_rect = new Rect((Gui_Main.border_rect.width - 100) * 0.5f, 445, 100, 50);
+		right_btn_rect = new Rect(Gui_Main.border_rect.width - 140 - 90, 420, 90, 85);
+		test_btn_rect = new Rect(60, 650, 200, 80);
+		exit_btn_rect = new Rect(340, 650, 200, 80);
 	}
 
 	public virtual void Start()
@@ -74,7 +74,7 @@ public class Gui_PlayLesson : MonoBehaviour
 
 	public virtual void DisplayWords()
 	{
-		GUI.DrawTexture(picture_rect, (Texture)pictures[cur_word]);
+		GUI.DrawTexture(picture_rect, pictures[cur_word]);
 		GUI.Label(word_rect, words[cur_word], "black_label");
 		if (GUI.Button(left_btn_rect, string.Empty, "left_btn") && cur_word > 0)
 		{
@@ -124,11 +124,11 @@ public class Gui_PlayLesson : MonoBehaviour
 	public virtual void DisplayTest()
 	{
 		int word = (int)questions[cur_question];
-		GUI.DrawTexture(picture_rect, (Texture)pictures[word]);
+		GUI.DrawTexture(picture_rect, pictures[word]);
 		GUI.Label(word_rect, "Question " + (cur_question + 1) + "/" + words.Length, "black_label");
 		for (i = 0; i < answers.Length; i++)
 		{
-			if (GUI.Button(new Rect((float)100, (float)(400 + i * 60), (float)400, (float)50), words[(int)answers[i]]))
+			if (GUI.Button(new Rect(100, 400 + i * 60, 400, 50), words[(int)answers[i]]))
 			{
 				SoundControl.PlayClick();
 				if ((int)answers[i] == word)

@@ -16,16 +16,16 @@ public class Gui_Profile : MonoBehaviour
 		GUI.matrix = Matrix4x4.TRS(Vector3.zero, Quaternion.identity, new Vector3(1f * Screen.width / Conf.X, 1f * Screen.height / Conf.Y, 1f));
 		GUI.enabled = !Messege.on;
 		GUI.BeginGroup(Gui_Main.border_rect);
-		GUI.Label(new Rect((float)40, (float)40, (float)520, (float)60), "Level: " + Data.cur_level, "black_label");
-		GUI.Label(new Rect((float)40, (float)110, (float)520, (float)60), "Experience: " + Data.cur_exp + "/" + (Conf.exp_initial + Data.cur_level * Conf.exp_incre), "black_label");
-		GUI.Label(new Rect((float)40, (float)180, (float)520, (float)60), "Study time: " + Com_Func.SecsToTime(total_time), "black_label");
-		if (GUI.Button(new Rect((float)40, (float)260, (float)200, (float)80), "Leaderboard"))
+		GUI.Label(new Rect(40, 40, 520, 60), "Level: " + Data.cur_level, "black_label");
+		GUI.Label(new Rect(40, 110, 520, 60), "Experience: " + Data.cur_exp + "/" + (Conf.exp_initial + Data.cur_level * Conf.exp_incre), "black_label");
+		GUI.Label(new Rect(40, 180, 520, 60), "Study time: " + Com_Func.SecsToTime(total_time), "black_label");
+		if (GUI.Button(new Rect(40, 260, 200, 80), "Leaderboard"))
 		{
 			SoundControl.PlayClick();
 			GameCenterControl.DoLeaderboard();
 		}
 
-		GUI.Label(new Rect((float)40, (float)360, (float)520, (float)400), test, "dark_white_label");
+		GUI.Label(new Rect(40, 360, 520, 400), test, "dark_white_label");
 		GUI.EndGroup();
 	}
 

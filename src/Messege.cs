@@ -22,10 +22,10 @@ public class Messege : MonoBehaviour
 
 	public Messege()
 	{
-		rect = new Rect((float)50, (float)240, (float)((double)Conf.X - 100), (float)300);
-		single_btn_rect = new Rect(((float)((double)rect.width - 120)) * (float)0.5f, (float)200, (float)120, (float)50);
-		two_btn_rect1 = new Rect(((float)((double)rect.width - 120)) * (float)0.5f - (float)100, (float)200, (float)120, (float)50);
-		two_btn_rect2 = new Rect(((float)((double)rect.width - 120)) * (float)0.5f + (float)100, (float)200, (float)120, (float)50);
+		rect = new Rect(50, 240, Conf.X - 100, 300);
+		single_btn_rect = new Rect((rect.width - 120) * 0.5f, 200, 120, 50);
+		two_btn_rect1 = new Rect((rect.width - 120) * 0.5f - 100, 200, 120, 50);
+		two_btn_rect2 = new Rect((rect.width - 120) * 0.5f + 100, 200, 120, 50);
 	}
 
 	public virtual void OnGUI()
@@ -41,7 +41,7 @@ public class Messege : MonoBehaviour
 
 	public virtual void MessegeWindow(int windowID)
 	{
-		GUI.Label(new Rect((float)20, (float)20, (float)((double)rect.width - 40), (float)140), messege, "messege");
+		GUI.Label(new Rect(20, 20, rect.width - 40, 140), messege, "messege");
 		if (method == -1)
 		{
 			return;
@@ -94,7 +94,7 @@ public class Messege : MonoBehaviour
 				{
 					if (method == 99)
 					{
-						PurchaseSuccess((object)purchase_id);
+						PurchaseSuccess(purchase_id);
 					}
 				}
 			}
