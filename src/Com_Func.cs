@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Com_Func : MonoBehaviour
@@ -11,7 +10,7 @@ public class Com_Func : MonoBehaviour
 
 	public static int randomSort(object a, object b)
 	{
-		int value = UnityBuiltins.parseInt(UnityEngine.Random.value * 10);
+		int value = (int)(UnityEngine.Random.value * 10);
 		int parity = value % 2;
 		int sign = value <= 5 ? -1 : 1;
 		return parity * sign;

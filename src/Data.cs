@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Data : MonoBehaviour
@@ -46,8 +45,8 @@ public class Data : MonoBehaviour
 	public virtual void InitialLocalLessons()
 	{
 		Texture2D[] pictures = null;
-		pictures = new Texture2D[Extensions.get_length((Array)local_lessons)];
-		for (i = 0; i < Extensions.get_length((Array)local_lessons); i++)
+		pictures = new Texture2D[local_lessons.Length];
+		for (i = 0; i < local_lessons.Length; i++)
 		{
 			pictures[i] = (Texture2D)Resources.Load("Picture/" + i + "/" + 1, typeof(Texture2D));
 		}
@@ -82,7 +81,7 @@ public class Data : MonoBehaviour
 		local_lessons[10].bundleContent = new int[4]{ 7, 8, 9, 10 };
 		local_lessons[11] = 
 			new Lesson("Animals 2 - Eagle, Rooster, Peacock, Buffalo, Spider...", pictures[11], false);
-		for (i = 0; i < Extensions.get_length((Array)local_lessons); i++)
+		for (i = 0; i < local_lessons.Length; i++)
 		{
 			local_lessons[i].owned = PlayerPrefs.GetInt(Conf.Pref_Own + i, 0) == 1;
 			local_lessons[i].best = PlayerPrefs.GetInt(Conf.Pref_Best + i, 0);

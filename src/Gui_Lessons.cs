@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Gui_Lessons : MonoBehaviour
@@ -51,7 +50,7 @@ public class Gui_Lessons : MonoBehaviour
 		bool owned = true;
 		int shown = 0;
 		temp_rect = lesson_rect;
-		for (i = 0; i < Extensions.get_length((Array)Data.local_lessons); i++)
+		for (i = 0; i < Data.local_lessons.Length; i++)
 		{
 			if (Data.local_lessons[i].owned != owned)
 			{
@@ -116,7 +115,7 @@ public class Gui_Lessons : MonoBehaviour
 	{
 		bool owned = true;
 		int count = 0;
-		for (i = 0; i < Extensions.get_length((Array)Data.local_lessons); i++)
+		for (i = 0; i < Data.local_lessons.Length; i++)
 		{
 			if (Data.local_lessons[i].owned == owned)
 			{

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Gui_Main : MonoBehaviour
@@ -52,7 +51,7 @@ public class Gui_Main : MonoBehaviour
 		GUI.depth = 10;
 		temp_rect = tabs_rect;
 		i = 0;
-		for (; i < Extensions.get_length((Array)sel); i++)
+		for (; i < sel.Length; i++)
 		{
 			if (i == 2 && Conf.Type != 2)
 			{
@@ -86,7 +85,7 @@ public class Gui_Main : MonoBehaviour
 		bool selected = true;
 		cur_tab = _sel;
 		j = 0;
-		for (; j < Extensions.get_length((Array)sel); j++)
+		for (; j < sel.Length; j++)
 		{
 			sel[j] = false;
 		}

@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Gui_New : MonoBehaviour
@@ -46,7 +45,7 @@ public class Gui_New : MonoBehaviour
 	{
 		int shown = 0;
 		temp_rect = lesson_rect;
-		for (i = 0; i < Extensions.get_length((Array)Data.local_lessons); i++)
+		for (i = 0; i < Data.local_lessons.Length; i++)
 		{
 			if (Data.local_lessons[i].owned)
 			{
@@ -89,7 +88,7 @@ public class Gui_New : MonoBehaviour
 	public virtual void GetMaxPage()
 	{
 		int count = 0;
-		for (i = 0; i < Extensions.get_length((Array)Data.local_lessons); i++)
+		for (i = 0; i < Data.local_lessons.Length; i++)
 		{
 			if (!Data.local_lessons[i].owned)
 			{

@@ -1,7 +1,6 @@
 using System;
 using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class Messege : MonoBehaviour
@@ -150,7 +149,7 @@ public class Messege : MonoBehaviour
 		if (Data.local_lessons[RuntimeServices.UnboxInt32(_id)].sell == owned)
 		{
 			index = 0;
-			for (; index < Extensions.get_length((Array)Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent); index++)
+			for (; index < Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent.Length; index++)
 			{
 				Data.local_lessons[Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index]].owned = owned;
 				PlayerPrefs.SetInt(Conf.Pref_Own + Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index], 1);

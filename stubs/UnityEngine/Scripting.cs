@@ -1,19 +1,4 @@
-// Stand-in for the UnityScript and Boo runtime helpers that the scripts, converted from UnityScript, call.
-using System;
-
-namespace UnityScript.Lang
-{
-	public static class Extensions
-	{
-		public static int get_length(Array array) => array.Length;
-	}
-
-	public static class UnityBuiltins
-	{
-		public static int parseInt(float value) => (int)value;
-	}
-}
-
+// Stand-in for the Boo runtime helpers that the scripts, converted from UnityScript, call.
 namespace Boo.Lang.Runtime
 {
 	public static class RuntimeServices
