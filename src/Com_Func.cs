@@ -24,8 +24,7 @@ public class Com_Func : MonoBehaviour
 	public static string SecsToTime(float _secs)
 	{
 		int[] parts = new int[3];
-		string s;
-		s = null;
+		string s = null;
 		parts[0] = (int)(_secs / 3600);
 		parts[1] = (int)(_secs % 3600 / 60);
 		parts[2] = (int)(_secs % 60);

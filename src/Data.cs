@@ -44,8 +44,7 @@ public class Data : MonoBehaviour
 
 	public virtual void InitialLocalLessons()
 	{
-		Texture2D[] pictures = null;
-		pictures = new Texture2D[local_lessons.Length];
+		Texture2D[] pictures = new Texture2D[local_lessons.Length];
 		for (i = 0; i < local_lessons.Length; i++)
 		{
 			pictures[i] = (Texture2D)Resources.Load("Picture/" + i + "/" + 1, typeof(Texture2D));

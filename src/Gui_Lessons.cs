@@ -47,12 +47,11 @@ public class Gui_Lessons : MonoBehaviour
 
 	public virtual void DisplayLessons()
 	{
-		bool owned = true;
 		int shown = 0;
 		temp_rect = lesson_rect;
 		for (i = 0; i < Data.local_lessons.Length; i++)
 		{
-			if (Data.local_lessons[i].owned != owned)
+			if (!Data.local_lessons[i].owned)
 			{
 				continue;
 			}
@@ -71,8 +70,7 @@ public class Gui_Lessons : MonoBehaviour
 				GUI.DrawTexture(new Rect(40, 15, 150, 100), Data.local_lessons[i].picture);
 				GUI.Label(new Rect(200, 10, 200, 40), "Lesson " + (i + 1), "black_label");
 				GUI.Label(new Rect(200, 55, 400, 80), Data.local_lessons[i].title, "dark_white_label");
-				j = 0;
-				for (; j < 5; j++)
+				for (j = 0; j < 5; j++)
 				{
 					if (Data.local_lessons[i].best > j)
 					{
@@ -113,11 +111,10 @@ public class Gui_Lessons : MonoBehaviour
 
 	public virtual void GetMaxPage()
 	{
-		bool owned = true;
 		int count = 0;
 		for (i = 0; i < Data.local_lessons.Length; i++)
 		{
-			if (Data.local_lessons[i].owned == owned)
+			if (Data.local_lessons[i].owned)
 			{
 				count++;
 			}

@@ -50,8 +50,7 @@ public class Gui_Main : MonoBehaviour
 		GUI.DrawTexture(new Rect(0, 0, Conf.X, Conf.Y), bg_pic);
 		GUI.depth = 10;
 		temp_rect = tabs_rect;
-		i = 0;
-		for (; i < sel.Length; i++)
+		for (i = 0; i < sel.Length; i++)
 		{
 			if (i == 2 && Conf.Type != 2)
 			{
@@ -82,10 +81,8 @@ public class Gui_Main : MonoBehaviour
 
 	public virtual void TabSelect(int _sel)
 	{
-		bool selected = true;
 		cur_tab = _sel;
-		j = 0;
-		for (; j < sel.Length; j++)
+		for (j = 0; j < sel.Length; j++)
 		{
 			sel[j] = false;
 		}
@@ -95,25 +92,25 @@ public class Gui_Main : MonoBehaviour
 		(this.GetComponent(typeof(Gui_Lessons)) as Gui_Lessons).enabled = false;
 		(this.GetComponent(typeof(Gui_Profile)) as Gui_Profile).enabled = false;
 		kanaOn = false;
-		if (sel[0] == selected)
+		if (sel[0])
 		{
 			(this.GetComponent(typeof(Gui_New)) as Gui_New).enabled = true;
 		}
 		else
 		{
-			if (sel[1] == selected)
+			if (sel[1])
 			{
 				(this.GetComponent(typeof(Gui_Lessons)) as Gui_Lessons).enabled = true;
 			}
 			else
 			{
-				if (sel[2] == selected)
+				if (sel[2])
 				{
 					kanaOn = true;
 				}
 				else
 				{
-					if (sel[3] == selected)
+					if (sel[3])
 					{
 						(this.GetComponent(typeof(Gui_Profile)) as Gui_Profile).enabled = true;
 					}

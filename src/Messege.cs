@@ -139,25 +139,22 @@ public class Messege : MonoBehaviour
 
 	public static void PurchaseSuccess(object _id)
 	{
-		bool owned = true;
 		if (!Data.local_lessons[RuntimeServices.UnboxInt32(_id)].sell)
 		{
 			on = false;
 		}
 
-		int index = 0;
-		if (Data.local_lessons[RuntimeServices.UnboxInt32(_id)].sell == owned)
+		if (Data.local_lessons[RuntimeServices.UnboxInt32(_id)].sell)
 		{
-			index = 0;
-			for (; index < Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent.Length; index++)
+			for (int index = 0; index < Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent.Length; index++)
 			{
-				Data.local_lessons[Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index]].owned = owned;
+				Data.local_lessons[Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index]].owned = true;
 				PlayerPrefs.SetInt(Conf.Pref_Own + Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index], 1);
 			}
 		}
 		else
 		{
-			Data.local_lessons[RuntimeServices.UnboxInt32(_id)].owned = owned;
+			Data.local_lessons[RuntimeServices.UnboxInt32(_id)].owned = true;
 			PlayerPrefs.SetInt(Conf.Pref_Own + _id, 1);
 		}
 
