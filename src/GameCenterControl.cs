@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System;
 using UnityEngine;
 using UnityEngine.SocialPlatforms;
@@ -14,13 +13,13 @@ public class GameCenterControl : MonoBehaviour
 		Debug.Log("Start Authenticate");
 		if (!Social.localUser.authenticated)
 		{
-			Social.localUser.Authenticate(success => ContrimUserAuthenticated(success));
+			Social.localUser.Authenticate(success => ConfirmUserAuthenticated(success));
 		}
 	}
 
-	public virtual void ContrimUserAuthenticated(object success)
+	public virtual void ConfirmUserAuthenticated(bool success)
 	{
-		if (RuntimeServices.ToBool(success))
+		if (success)
 		{
 			Debug.Log("Authentication successful");
 			string userInfo = "Username: " + Social.localUser.userName + "\nUser ID: " + Social.localUser.id + "\nIsUnderage: " + Social.localUser.underage;
@@ -42,10 +41,10 @@ public class GameCenterControl : MonoBehaviour
 		});
 	}
 
-	public static void ConfirmScore(object success)
+	public static void ConfirmScore(bool success)
 	{
-		Debug.Log((!RuntimeServices.ToBool(success)) ? "Failed to report score" : "Reported score successfully");
-		Gui_Profile.test = Gui_Profile.test + ((!RuntimeServices.ToBool(success)) ? "Failed " : "successfully ");
+		Debug.Log(!success ? "Failed to report score" : "Reported score successfully");
+		Gui_Profile.test = Gui_Profile.test + (!success ? "Failed " : "successfully ");
 	}
 
 	public static void DoLeaderboard()
@@ -59,9 +58,9 @@ public class GameCenterControl : MonoBehaviour
 		Gui_Profile.test = Gui_Profile.test + "try to load leaderboard";
 	}
 
-	public static void DidLoadLeaderboard(object result)
+	public static void DidLoadLeaderboard(bool result)
 	{
-		if (RuntimeServices.ToBool(result))
+		if (result)
 		{
 			Debug.Log("Received " + m_Leaderboard.scores.Length + " scores");
 			Gui_Profile.test = Gui_Profile.test + ("Received " + m_Leaderboard.scores.Length + " scores");

@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 
 [Serializable]
-public class Lesson : object
+public class Lesson
 {
 	public string title;
 	public Texture2D picture;

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -137,24 +136,24 @@ public class Messege : MonoBehaviour
 		messege = "Do you want to add Lesson " + (_id + 1) + " for Free?";
 	}
 
-	public static void PurchaseSuccess(object _id)
+	public static void PurchaseSuccess(int _id)
 	{
-		if (!Data.local_lessons[RuntimeServices.UnboxInt32(_id)].sell)
+		if (!Data.local_lessons[_id].sell)
 		{
 			on = false;
 		}
 
-		if (Data.local_lessons[RuntimeServices.UnboxInt32(_id)].sell)
+		if (Data.local_lessons[_id].sell)
 		{
-			for (int index = 0; index < Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent.Length; index++)
+			for (int index = 0; index < Data.local_lessons[_id].bundleContent.Length; index++)
 			{
-				Data.local_lessons[Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index]].owned = true;
-				PlayerPrefs.SetInt(Conf.Pref_Own + Data.local_lessons[RuntimeServices.UnboxInt32(_id)].bundleContent[index], 1);
+				Data.local_lessons[Data.local_lessons[_id].bundleContent[index]].owned = true;
+				PlayerPrefs.SetInt(Conf.Pref_Own + Data.local_lessons[_id].bundleContent[index], 1);
 			}
 		}
 		else
 		{
-			Data.local_lessons[RuntimeServices.UnboxInt32(_id)].owned = true;
+			Data.local_lessons[_id].owned = true;
 			PlayerPrefs.SetInt(Conf.Pref_Own + _id, 1);
 		}
 
