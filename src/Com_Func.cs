@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class Com_Func : MonoBehaviour
 {
-	public Com_Func()
-	{
-	}
-
 	public static int randomSort(object a, object b)
 	{
 		int value = (int)(UnityEngine.Random.value * 10);
