@@ -12,9 +12,9 @@ public class Com_Func : MonoBehaviour
 		return parity * sign;
 	}
 
-	public static float TimeToSeconds(int _h, int _m, int _s, int _o)
+	public static float TimeToSeconds(int _h, int _m, int _s, int _ms)
 	{
-		return _h * 3600 + _m * 60 + _s + _o * 0.001f;
+		return _h * 3600 + _m * 60 + _s + _ms * 0.001f;
 	}
 
 	public static string SecsToTime(float _secs)
